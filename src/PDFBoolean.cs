@@ -41,8 +41,8 @@ namespace MELREMEX.Pdf.PageTextReaderForConversions
 		//--------------------------------------------------------------------------------------------
 		override public void LoadDataFrom(byte[] block, int Index, int Length)
 		{
-			// Rejects a null buffer and any call where Length does not exceed Index.
-			if (block == null || Length - Index < 1)
+			// Rejects a null buffer and an empty window.
+			if (block == null || Length < 1)
 				throw new System.Exception("Block buffer invalid");
 
 			// match null

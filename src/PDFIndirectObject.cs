@@ -32,13 +32,6 @@ namespace MELREMEX.Pdf.PageTextReaderForConversions
 
         public override int GetHashCode()
         {
-            // Before an inner object is set the hash is 0, yet Equals still compares numbers, so
-            // the hash changes once content is assigned; do not use it as a hash key before then.
-            if (Data == null)
-            {
-                return 0;
-            }
-
             // Hashes the text "12 0" for object 12 generation 0, matching Equals on both numbers.
             return (ObjectNumber.ToString() + ' ' + GenerationNumber.ToString()).GetHashCode();
         }

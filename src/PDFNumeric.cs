@@ -41,7 +41,7 @@ namespace MELREMEX.Pdf.PageTextReaderForConversions
 		//--------------------------------------------------------------------------------------------
 		override public void LoadDataFrom(byte[] block, int Index, int Length)
 		{
-			if (block == null || Length - Index < 1)
+			if (block == null || Length < 1)
 				throw new System.Exception("Block buffer invalid");
 
 			try

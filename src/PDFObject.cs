@@ -28,6 +28,70 @@ namespace MELREMEX.Pdf.PageTextReaderForConversions
         Unknown
     }
 
+    /// <summary>
+    /// The base of every PDF object: Data holds the value each kind stores, Parent the object
+    /// that holds this one and Owner the document it belongs to.
+    /// </summary>
+    public abstract class PDFObject
+    {
+        private object data;
+        private PDFObjectType pdfObjectType;
+        private PDFObject parent;
+        protected PdfDocument owner;
+
+        public object Data
+        {
+            get
+            {
+                return data;
+            }
+            set
+            {
+                data = value;
+            }
+        }
+
+        public PDFObjectType PDFObjectType
+        {
+            get
+            {
+                return pdfObjectType;
+            }
+            set
+            {
+                pdfObjectType = value;
+            }
+        }
+
+        public PDFObject Parent
+        {
+            get
+            {
+                return parent;
+            }
+            set
+            {
+                parent = value;
+            }
+        }
+
+        public virtual PdfDocument Owner
+        {
+            get
+            {
+                return owner;
+            }
+            set
+            {
+                owner = value;
+            }
+        }
+
+        /// <summary>
+        /// Loads the object from the Length bytes of block that start at Index.
+        /// </summary>
+        public abstract void LoadDataFrom(byte[] block, int Index, int Length);
+    }
 
 
 }
