@@ -9,7 +9,7 @@ namespace MELREMEX.Pdf.PageTextReaderForConversions
     public class PDFIndirectObject : PDFObject
     {
 
-        #region IPDFObject Members
+        #region PDFObject Members
 
         private int objectNumber;
         private int generationNumber;

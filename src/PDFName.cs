@@ -10,7 +10,7 @@ namespace MELREMEX.Pdf.PageTextReaderForConversions
     public class PDFName : PDFObject
     {
 
-        #region IPDFObject Members
+        #region PDFObject Members
 
         public override int GetHashCode()
         {
