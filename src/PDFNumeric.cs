@@ -46,11 +46,9 @@ namespace MELREMEX.Pdf.PageTextReaderForConversions
 
 			try
 			{
-				string sz = PDFUtils.GetString(block, Index, Length);
-
 				// Invariant culture keeps the dot as the decimal separator, so "-3.25" yields
 				// -3.25 whatever the machine's culture.
-				Data = Convert.ToDouble(sz, CultureInfo.InvariantCulture);
+				Data = Convert.ToDouble(PDFUtils.GetString(block, Index, Length), CultureInfo.InvariantCulture);
 			}
 			catch
 			{
